@@ -1,0 +1,25 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+namespace LANRARIA
+{
+    public class EasyCircularListScroll : ScrollRect
+    {
+        public override void OnEndDrag(PointerEventData eventData)
+        {
+            base.OnEndDrag(eventData);
+
+            RectTransform rtt = content;
+
+            var val = rtt.anchoredPosition.y;
+            // Needs EasyCircularList on the same object.
+            var listCom = GetComponent<EasyCircularList>();
+            var side  = listCom.GetCellSide();
+            // Floors to a whole step, e.g. side 100: 257 gives 200, -30 gives -100.
+            int pass = (int)Mathf.Floor(val / side);
+            rtt.anchoredPosition = new Vector2(0, pass * side);
+            listCom.UpdateMid();
+        }
+    }
+}
