@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+using LuaInterface;
+using UnityEngine;
+
+namespace LANRARIA
+{
+    public class AfterImageEffect : MonoBehaviour
+    {
+
+    }
+}
