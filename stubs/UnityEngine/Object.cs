@@ -124,7 +124,7 @@ namespace UnityEngine
                 bool script = typeof(MonoBehaviour).IsAssignableFrom(t);
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (script && !f.IsPublic && f.GetCustomAttribute<SerializeField>() == null || f.IsNotSerialized)
+                    if (script && !f.IsPublic && f.GetCustomAttribute<SerializeField>() == null || f.IsDefined(typeof(NonSerializedAttribute)))
                     {
                         continue;
                     }
