@@ -70,7 +70,10 @@ public static class Scene
 
 public static class Program
 {
-    /// <summary>Frames run at 30 a second until the script calls GameMgr.Exit or the count is reached.</summary>
+    /// <summary>
+    /// Frames run at 30 a second of real time, as on a device, until the script calls GameMgr.Exit
+    /// or the count is reached.
+    /// </summary>
     public static int Main(string[] args)
     {
         if (args.Length < 1 || !File.Exists(args[0]))
@@ -80,11 +83,17 @@ public static class Program
         }
         int frames = args.Length > 1 ? int.Parse(args[1]) : 60;
         Scene.Load(args[0]);
+        System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
         try
         {
             for (int i = 0; i < frames && !Application.isQuitting; i++)
             {
                 PlayerLoop.RunFrame(1f / 30);
+                int wait = (i + 1) * 1000 / 30 - (int)clock.ElapsedMilliseconds;
+                if (wait > 0)
+                {
+                    System.Threading.Thread.Sleep(wait);
+                }
             }
         }
         catch (LuaInterface.LuaException e)
