@@ -7,6 +7,8 @@ namespace UnityEngine
         public float startSize = 1;
         public float startSpeed = 5;
         public float gravityModifier;
+        public float duration = 5;
+        public float time;
         public bool loop = true;
         public bool playOnAwake = true;
         public bool isPlaying;
@@ -23,6 +25,10 @@ namespace UnityEngine
         {
             foreach (ParticleSystem ps in Systems(withChildren))
             {
+                if (ps.isStopped)
+                {
+                    ps.time = 0;
+                }
                 ps.isPlaying = true;
                 ps.isPaused = false;
             }
@@ -53,6 +59,27 @@ namespace UnityEngine
             {
                 ps.isPlaying = false;
                 ps.isPaused = false;
+            }
+        }
+
+        /// <summary>Playback runs on game time; a system that does not loop stops at the end of its duration.</summary>
+        internal override void EngineUpdate()
+        {
+            if (!isPlaying)
+            {
+                return;
+            }
+            time += Time.deltaTime;
+            if (time >= duration)
+            {
+                if (loop)
+                {
+                    time -= duration;
+                }
+                else
+                {
+                    isPlaying = false;
+                }
             }
         }
 
