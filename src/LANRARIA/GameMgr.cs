@@ -135,16 +135,29 @@ namespace LANRARIA
             QualitySettings.SetQualityLevel(quality);
         }
 
+        /// <summary>The camera tagged MainCamera, also while it is switched off: Camera.main skips it then.</summary>
+        static Camera MainCamera()
+        {
+            foreach (Camera cam in FindObjectsOfType<Camera>())
+            {
+                if (cam.tag == "MainCamera")
+                {
+                    return cam;
+                }
+            }
+            return null;
+        }
+
         public void SetMainCameraOpen(bool open, bool sceneEffects)
         {
-            Camera.main.enabled = open;
+            MainCamera().enabled = open;
             SetOnSceneEffects(sceneEffects);
         }
 
         /// <summary>Turns the main camera's image effects on or off.</summary>
         public void SetOnSceneEffects(bool on)
         {
-            Camera cam = Camera.main;
+            Camera cam = MainCamera();
             if (cam == null)
             {
                 return;
@@ -161,7 +174,7 @@ namespace LANRARIA
 
         public void SetSceneFastBloom(bool on)
         {
-            Camera cam = Camera.main;
+            Camera cam = MainCamera();
             Behaviour bloom = cam != null ? cam.GetComponent("FastBloom") as Behaviour : null;
             if (bloom != null)
             {

@@ -5,7 +5,9 @@ namespace UnityEngine
 {
     public class Transform : Component
     {
+        [System.NonSerialized]
         internal Transform m_Parent;
+        [System.NonSerialized]
         internal List<Transform> m_Children = new List<Transform>();
 
         public Vector3 localPosition = Vector3.zero;
