@@ -89,7 +89,11 @@ local function class(name)
     end
     return t
 end
-local object = { [GET] = {}, [SET] = {}, __index = index, __newindex = newindex, __cs = true, __tostring = wrap(cs_tostring) }
+local object = { [GET] = {}, [SET] = {}, __index = index, __newindex = newindex, __cs = true }
+object.__tostring = function(o)
+    if type(o) == 'table' then return rawget(o, '__name') end
+    return pass(cs_tostring(o))
+end
 local function reglib(name, typeName, methods, getters, setters, baseName)
     local cls = name and class(name) or {}
     for k, f in pairs(methods) do cls[k] = wrap(f) end
@@ -97,7 +101,7 @@ local function reglib(name, typeName, methods, getters, setters, baseName)
     for k, f in pairs(getters) do get[k] = wrap(f) end
     for k, f in pairs(setters) do set[k] = wrap(f) end
     cls[GET], cls[SET], cls[BASE] = get, set, baseName
-    cls.__index, cls.__newindex, cls.__cs = index, newindex, true
+    cls.__index, cls.__newindex, cls.__cs, cls.__name = index, newindex, true, name
     cls.__tostring = cls.__tostring or object.__tostring
     setmetatable(cls, cls)
     if typeName then classes[typeName] = cls end
