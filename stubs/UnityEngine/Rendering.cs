@@ -71,6 +71,14 @@ namespace UnityEngine
             return new Vector3((clip.x / clip.w + 1) / 2 * pixelWidth, (clip.y / clip.w + 1) / 2 * pixelHeight, -view.z);
         }
 
+        /// <summary>The inverse of WorldToScreenPoint: z is the distance in front of the camera.</summary>
+        public Vector3 ScreenToWorldPoint(Vector3 position)
+        {
+            float h = position.z * (float)Math.Tan(fieldOfView * Mathf.Deg2Rad / 2);
+            Vector3 view = new Vector3((position.x / pixelWidth * 2 - 1) * h * aspect, (position.y / pixelHeight * 2 - 1) * h, -position.z);
+            return worldToCameraMatrix.inverse.MultiplyPoint3x4(view);
+        }
+
         public Ray ScreenPointToRay(Vector3 position)
         {
             float nx = position.x / pixelWidth * 2 - 1;

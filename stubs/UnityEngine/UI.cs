@@ -43,6 +43,20 @@ namespace UnityEngine.EventSystems
 
 namespace UnityEngine.UI
 {
+    public class Image : MonoBehaviour
+    {
+        float m_FillAmount = 1;
+
+        public Material material;
+
+        /// <summary>The shown share of the image, kept within 0 to 1 as in Unity.</summary>
+        public float fillAmount
+        {
+            get { return m_FillAmount; }
+            set { m_FillAmount = Mathf.Clamp01(value); }
+        }
+    }
+
     public class ScrollRect : MonoBehaviour
     {
         public class ScrollRectEvent : UnityEngine.Events.UnityEvent<Vector2>
