@@ -16,7 +16,6 @@ namespace UnityEngine
 
         public AudioClip clip;
         public bool loop;
-        public float volume = 1;
         public bool isPlaying;
 
         /// <summary>The clip last started, by Play or PlayOneShot.</summary>

@@ -10,7 +10,6 @@ namespace UnityEngine
         public float duration = 5;
         public float time;
         public bool loop = true;
-        public bool playOnAwake = true;
         public bool isPlaying;
         public bool isPaused;
 

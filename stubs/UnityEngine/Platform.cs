@@ -117,29 +117,6 @@ namespace UnityEngine
             }
             File.WriteAllLines(Path, lines);
         }
-
-        public static bool HasKey(string key)
-        {
-            return Load().ContainsKey(key);
-        }
-    }
-
-    public static class Debug
-    {
-        public static void Log(object message)
-        {
-            Console.WriteLine(message);
-        }
-
-        public static void LogWarning(object message)
-        {
-            Console.WriteLine(message);
-        }
-
-        public static void LogError(object message)
-        {
-            Console.Error.WriteLine(message);
-        }
     }
 
     /// <summary>

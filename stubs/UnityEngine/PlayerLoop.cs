@@ -23,13 +23,11 @@ namespace UnityEngine
         {
             public string m_Method;
             public float m_Time;
-            public float m_Repeat;
 
-            public Invocation(string method, float time, float repeat)
+            public Invocation(string method, float time)
             {
                 m_Method = method;
                 m_Time = time;
-                m_Repeat = repeat;
             }
         }
 
@@ -120,14 +118,7 @@ namespace UnityEngine
                 {
                     continue;
                 }
-                if (inv.m_Repeat > 0)
-                {
-                    inv.m_Time += inv.m_Repeat;
-                }
-                else
-                {
-                    mb.m_Invokes.Remove(inv);
-                }
+                mb.m_Invokes.Remove(inv);
                 mb.Send(inv.m_Method);
             }
         }

@@ -160,12 +160,6 @@ namespace UnityEngine
             set { SetColor("_Color", value); }
         }
 
-        public Texture mainTexture
-        {
-            get { return GetTexture("_MainTex"); }
-            set { SetTexture("_MainTex", value); }
-        }
-
         public bool HasProperty(string name)
         {
             return m_Values.ContainsKey(name);
@@ -259,7 +253,6 @@ namespace UnityEngine
     public class MeshFilter : Component
     {
         public Mesh sharedMesh;
-        public Mesh mesh;
     }
 
     public class SkinnedMeshRenderer : Renderer

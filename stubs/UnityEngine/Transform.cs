@@ -95,12 +95,6 @@ namespace UnityEngine
             set { rotation = Quaternion.Euler(value); }
         }
 
-        public Vector3 localEulerAngles
-        {
-            get { return localRotation.eulerAngles; }
-            set { localRotation = Quaternion.Euler(value); }
-        }
-
         public Vector3 lossyScale
         {
             get
@@ -135,11 +129,6 @@ namespace UnityEngine
             return worldToLocalMatrix.MultiplyPoint3x4(p);
         }
 
-        public void LookAt(Vector3 worldPosition)
-        {
-            rotation = Quaternion.LookRotation(worldPosition - position);
-        }
-
         internal virtual void CopyFrom(Transform other)
         {
             localPosition = other.localPosition;
@@ -171,8 +160,6 @@ namespace UnityEngine
     {
         public Vector2 pivot = new Vector2(0.5f, 0.5f);
         public Vector2 sizeDelta = new Vector2(100, 100);
-        public Vector2 anchorMin = new Vector2(0.5f, 0.5f);
-        public Vector2 anchorMax = new Vector2(0.5f, 0.5f);
 
         public Vector2 anchoredPosition
         {
@@ -193,8 +180,6 @@ namespace UnityEngine
             {
                 pivot = rt.pivot;
                 sizeDelta = rt.sizeDelta;
-                anchorMin = rt.anchorMin;
-                anchorMax = rt.anchorMax;
             }
         }
     }

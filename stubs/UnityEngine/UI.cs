@@ -68,10 +68,6 @@ namespace UnityEngine.UI
         public bool horizontal;
         public ScrollRectEvent onValueChanged = new ScrollRectEvent();
 
-        public virtual void OnBeginDrag(PointerEventData eventData)
-        {
-        }
-
         /// <summary>
         /// Moves the content with the pointer along the scroll axes; the stand-in hands the
         /// listeners the content's position.
