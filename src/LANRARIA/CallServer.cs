@@ -49,10 +49,8 @@ namespace LANRARIA
             callback.Dispose();
         }
     }
-}
 
-namespace LANRARIA
-{
+    /// <summary>A game server call's outcome: ExtData the answer, ErrMsg why it failed.</summary>
     public class CallServerRst
     {
         public string ErrMsg;

@@ -73,10 +73,7 @@ namespace LANRARIA
             }
         }
     }
-}
 
-namespace LANRARIA
-{
     /// <summary>What a FadeControl fades.</summary>
     public enum FadeType
     {
