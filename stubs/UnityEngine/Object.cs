@@ -83,19 +83,8 @@ namespace UnityEngine
 
         public static Object Instantiate(Object original)
         {
-            GameObject go = original as GameObject;
             Component comp = original as Component;
-            if (go == null && comp != null)
-            {
-                go = comp.gameObject;
-            }
-            if (go == null)
-            {
-                Object copy = (Object)Activator.CreateInstance(original.GetType());
-                CopyFields(original, copy, original.GetType(), null);
-                copy.name = original.name + "(Clone)";
-                return copy;
-            }
+            GameObject go = comp != null ? comp.gameObject : (GameObject)original;
             Dictionary<Object, Object> map = new Dictionary<Object, Object>();
             GameObject clone = go.CloneTree(map);
             clone.name = go.name + "(Clone)";
@@ -131,7 +120,7 @@ namespace UnityEngine
                     object v = f.GetValue(src);
                     Object o = v as Object;
                     Object mapped;
-                    if (map != null && o != null && map.TryGetValue(o, out mapped))
+                    if (o != null && map.TryGetValue(o, out mapped))
                     {
                         v = mapped;
                     }
