@@ -70,12 +70,12 @@ public class LANRARIA_CameraRayMgrWrap
 
 	/// <summary>
 	/// The static setter still reads index 3, because __newindex on the class table passes table,
-	/// name and value. The (int) cast truncates toward zero: 2.7 becomes 2 and -2.7 becomes -2.
+	/// name and value.
 	/// </summary>
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int set_m_fRayHeight(IntPtr L)
 	{
-		LANRARIA.CameraRayMgr.m_fRayHeight = (int)LuaScriptMgr.GetNumber(L, 3);
+		LANRARIA.CameraRayMgr.m_fRayHeight = (float)LuaScriptMgr.GetNumber(L, 3);
 		return 0;
 	}
 

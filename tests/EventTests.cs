@@ -166,6 +166,7 @@ public class EventTests
         Assert.Equal(new object[] { 500.0, 7.0, 500.0 }, Boot.Lua("return off[1], off[2], off[3]"));
         // Cast from below the floor: nothing lies under it, so y stays.
         Assert.Equal(7.0, GameMgr.ms_luaMgr["under"]);
+        Assert.Equal(2.5, Boot.Lua("LANRARIA.CameraRayMgr.m_fRayHeight = 2.5 return LANRARIA.CameraRayMgr.m_fRayHeight")[0]);
         CameraRayMgr.m_fRayHeight = 100;
     }
 

@@ -85,8 +85,12 @@ public class UITests
         Drag(scroll, 157);
         Assert.Equal(7, cells[0].GetIndex());
         scroll.OnEndDrag(new PointerEventData());
-        Assert.Equal(200, scroll.content.anchoredPosition.y);
-        Assert.Equal(4.0, Num("return list:GetMidIndex()"));
+        Assert.Equal(300, scroll.content.anchoredPosition.y);
+        Assert.Equal(5.0, Num("return list:GetMidIndex()"));
+        // A drag a few pixels short of a cell snaps back to it.
+        Drag(scroll, -3);
+        scroll.OnEndDrag(new PointerEventData());
+        Assert.Equal(300, scroll.content.anchoredPosition.y);
 
         Boot.Lua("list.m_cellSide = 50 list.m_Mid = 2 list.m_vertical = false");
         scroll.gameObject.SetActive(false);

@@ -12,7 +12,7 @@ namespace LANRARIA
         public static CameraRayMgr Instance = new CameraRayMgr();
 
         /// <summary>The height PointRayToFloor casts down from; the scene's floors lie below it.</summary>
-        public static int m_fRayHeight = 100;
+        public static float m_fRayHeight = 100;
 
         /// <summary>
         /// Picks among the objects on go's layer: callback(hit object, hit point) for the nearest,

@@ -29,7 +29,7 @@ namespace LANRARIA
         public static string GetDeviceMacAddress()
         {
             string sDeviceMacAdd = string.Empty;
-            AndroidJavaClass jc = new AndroidJavaClass(msJavaClass);
+            using AndroidJavaClass jc = new AndroidJavaClass(msJavaClass);
             sDeviceMacAdd = jc.CallStatic<string>("UnityGetMacAddress");
             return sDeviceMacAdd;
         }
@@ -63,7 +63,7 @@ namespace LANRARIA
         public static string GetOperVersion()
         {
             string sOsVersion = string.Empty;
-            AndroidJavaClass jc = new AndroidJavaClass(msJavaClass);
+            using AndroidJavaClass jc = new AndroidJavaClass(msJavaClass);
             sOsVersion = jc.CallStatic<string>("UnityGetOSVersion");
             return sOsVersion;
         }
@@ -75,7 +75,7 @@ namespace LANRARIA
         public static string GetNetWorkType()
         {
             string sNetType = "0";
-            AndroidJavaClass jc = new AndroidJavaClass(msJavaClass);
+            using AndroidJavaClass jc = new AndroidJavaClass(msJavaClass);
             sNetType = jc.CallStatic<string>("UnityGetNewworkType");
             string sNetState = string.Empty;
             switch (sNetType)

@@ -161,7 +161,7 @@ namespace LANRARIA
         void UpdateCellSizeAndAlpha()
         {
             EasyCircularListCell cell1 = null;
-            for (int i = 0; i < m_CellShowNum / 2; i++)
+            for (int i = 0; i <= m_CellShowNum / 2; i++)
             {
                 // Ring neighbours by graphic index are visual neighbours. Distance i gets alpha
                 // and scale 1 - 0.1i; cells need a CanvasGroup.

@@ -16,8 +16,8 @@ namespace LANRARIA
             // Needs EasyCircularList on the same object.
             var listCom = GetComponent<EasyCircularList>();
             var side  = listCom.GetCellSide();
-            // Floors to a whole step, e.g. side 100: 257 gives 200, -30 gives -100.
-            int pass = (int)Mathf.Floor(val / side);
+            // Rounds to the nearest step, e.g. side 100: 257 gives 300, -30 gives 0.
+            int pass = (int)Mathf.Round(val / side);
             rtt.anchoredPosition = new Vector2(0, pass * side);
             listCom.UpdateMid();
         }
