@@ -59,11 +59,11 @@ namespace LANRARIA
                 m_OriginalFov = m_Camera.fieldOfView;
                 // The clone copies this camera with its children and components. It draws only
                 // PostEffectLayer on top of this camera's image, because it clears depth only.
-                m_PostCamera = Object.Instantiate(m_Camera) as Camera;
+                m_PostCamera = Object.Instantiate(m_Camera);
                 m_PostCamera.depth = 0;
                 m_PostCamera.clearFlags = CameraClearFlags.Depth;
                 m_PostCamera.transform.SetParent(m_Camera.transform);
-                m_PostCamera.transform.localPosition = new Vector3(0, 0, 0);
+                m_PostCamera.transform.localPosition = Vector3.zero;
 
 
                 m_PostCamera.cullingMask = 1 << PostEffectLayer;

@@ -15,7 +15,7 @@ namespace LANRARIA
         int m_CellShowNum = 0;
         public bool m_vertical = true;//是否垂直滚动
         public ScrollRect m_sr;
-        EasyCircularListCell[] m_cellsll;
+        EasyCircularListCell[] m_cells;
         int m_maxIndex;//最大显示到哪一序数
         int m_firstCell;//放第一序数的单元
         int m_lastCell;//放最后序数的单元
@@ -23,22 +23,22 @@ namespace LANRARIA
         void OnEnable()
         {
             //获取所有的滚轮行组件
-            m_cellsll = transform.GetComponentsInChildren<EasyCircularListCell>(true);
-            m_CellShowNum = m_cellsll.Length; //单元显示数量
+            m_cells = transform.GetComponentsInChildren<EasyCircularListCell>(true);
+            m_CellShowNum = m_cells.Length; //单元显示数量
 
             m_maxIndex = m_CellShowNum - 1;
             // Graphic index is fixed; logical index is the row and changes on recycling.
             for (int i = 0; i < m_CellShowNum; i++)
             {
-                m_cellsll[i].SetSide(i, m_cellSide);
-                m_cellsll[i].SetIndex(i);
+                m_cells[i].SetSide(i, m_cellSide);
+                m_cells[i].SetIndex(i);
             }
             m_firstCell = 0;
             m_lastCell = m_CellShowNum - 1;
 
             RectTransform rtt = m_sr.content;
             rtt.sizeDelta = new Vector2(m_cellSide, m_CellShowNum * m_cellSide);
-            rtt.anchoredPosition = new Vector2(0, 0);
+            rtt.anchoredPosition = Vector2.zero;
             float angle = 0;
             if (!m_vertical)
             {
@@ -62,22 +62,22 @@ namespace LANRARIA
             float y = rtt.anchoredPosition.y;
             // Whole cells scrolled past, e.g. side 100, y 250 gives 2.
             int pass = (int)Mathf.Floor(y / m_cellSide);
-            MoveCell1(pass);
+            MoveCells(pass);
         }
-        void MoveCell1(int pass)
+        void MoveCells(int pass)
         {
             bool change = false;
             // Repeats so a large jump recycles several cells.
             while (true)
             {
                 bool needBreak = true;//用来跳出死循环的状态位
-                EasyCircularListCell cell1 = m_cellsll[m_firstCell];
-                int fpos = cell1.GetIndex();
+                EasyCircularListCell cell = m_cells[m_firstCell];
+                int fpos = cell.GetIndex();
                 // First cell too far above: moves it below the last, e.g. 7 cells, pass 3 recycles
                 // indices 0 and 1 to 7 and 8.
                 if (fpos < pass - 1)
                 {
-                    cell1.SetIndex(++m_maxIndex);
+                    cell.SetIndex(++m_maxIndex);
                     m_lastCell = m_firstCell;
                     ++m_firstCell;
                     if (m_firstCell == m_CellShowNum)
@@ -87,12 +87,12 @@ namespace LANRARIA
                     needBreak = false;
                     change = true;
                 }
-                cell1 = m_cellsll[m_lastCell];
-                fpos = cell1.GetIndex();
+                cell = m_cells[m_lastCell];
+                fpos = cell.GetIndex();
                 if (fpos > pass + m_CellShowNum - 1)
                 {
                     // Goes one row above the current smallest index, which is m_maxIndex - N + 1.
-                    cell1.SetIndex(m_maxIndex - m_CellShowNum);
+                    cell.SetIndex(m_maxIndex - m_CellShowNum);
                     m_maxIndex--;
                     m_firstCell = m_lastCell;
                     --m_lastCell;
@@ -144,7 +144,7 @@ namespace LANRARIA
             EasyCircularListCell cell = null;
             for (int i = 0; i < m_CellShowNum; i++)
             {
-                cell = m_cellsll[i];
+                cell = m_cells[i];
                 // Strict test: with y on a whole step only one cell lies within one side.
                 if (Mathf.Abs((cell.transform as RectTransform).anchoredPosition.y - mid) < m_cellSide)
                 {
@@ -160,7 +160,7 @@ namespace LANRARIA
         /// </summary>
         void UpdateCellSizeAndAlpha()
         {
-            EasyCircularListCell cell1 = null;
+            EasyCircularListCell cell = null;
             for (int i = 0; i <= m_CellShowNum / 2; i++)
             {
                 // Ring neighbours by graphic index are visual neighbours. Distance i gets alpha
@@ -168,14 +168,14 @@ namespace LANRARIA
                 int upIndex = (m_GraphicMidIndex + i) % m_CellShowNum;
                 int downIndex = (m_GraphicMidIndex - i + m_CellShowNum) % m_CellShowNum;
 
-                cell1 = m_cellsll[upIndex];
-                cell1.GetComponent<CanvasGroup>().alpha = (1 - i * 0.1f);
-                cell1.transform.localScale = new Vector3((1 - i * 0.1f), (1 - i * 0.1f), (1f));
+                cell = m_cells[upIndex];
+                cell.GetComponent<CanvasGroup>().alpha = 1 - i * 0.1f;
+                cell.transform.localScale = new Vector3(1 - i * 0.1f, 1 - i * 0.1f, 1f);
                 
 
-                cell1 = m_cellsll[downIndex];
-                cell1.GetComponent<CanvasGroup>().alpha = (1 - i * 0.1f);
-                cell1.transform.localScale = new Vector3((1 - i * 0.1f), (1 - i * 0.1f), (1f));
+                cell = m_cells[downIndex];
+                cell.GetComponent<CanvasGroup>().alpha = 1 - i * 0.1f;
+                cell.transform.localScale = new Vector3(1 - i * 0.1f, 1 - i * 0.1f, 1f);
             }
         }
 
